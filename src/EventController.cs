@@ -32,7 +32,10 @@ public class EventController : UnityEngine.MonoBehaviour
 			foreach(int chapter in Chapters)
 			{
 				if(!checkChapter(chapter))
+				{
+					active = false;
 					break;
+				}
 				else
 					active = true;
 			}

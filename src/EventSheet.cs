@@ -177,7 +177,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "Maybe I should call Brian?\r\nI know we haven’t talked, and as much as I want to blame him for not checking in, I know I’m responsible too.\r\nWe’re both to blame for us not talking.\r\nBut a call right now?\r\nIf someone knew a way to get out of this mess, to fix it, it would be Brian.\r\nBut I don’t think its possible.\r\nAnd I don’t think I can handle it right now.\r\nI can’t handle that conversation.\r\nThe questions.\r\nIts easier to leave him out of it.\r\n";
 		
-		journalentry = "Its been a long time since Brian and Jacob last talked.";
+		journalentry = "\r\nIts been a long time since Brian and Jacob last talked.";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -261,7 +261,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "I thought about leaving. About climbing out my window, onto the fire escape, and just going somewhere, anywhere.\r\nI didn’t want to listen anymore. Maybe I could go somewhere like Uncle Matt’s or to Grandads.\r\nMaybe they’d give a shit, and get over their stupid fights.\r\n";
 		
-		journalentry = "Things are so bad Carl has had serious thoughts on running away";
+		journalentry = "\r\nThings are so bad Carl has had serious thoughts on running away";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -276,7 +276,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "I thought about leaving. Chris was a man who prefered confrontation.\r\nHe liked to address his problems head on. Maybe I could have taken a leaf from that book? Does it really matter?\r\nIt would not have changed the outcome of that night.\r\n";
 		
-		journalentry = "Chris is a man who prefers confrontation, addressing problems head on.";
+		journalentry = "\r\nChris is a man who prefers confrontation, addressing problems head on.";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -291,7 +291,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "Maybe I should have said something. Forced the conversation.\r\nIt seems trivial, but whenever we had a fight, if one of us made tea for the other, it was usually the start of us talking it out.\r\nBut since Matt, those times have faded. I haven’t felt respected enough. Trusted enough, to have those types of moments with him.\r\n ";
 		
-		journalentry = "Since Matt is a significant footnote in the familys history.";
+		journalentry = "\r\nSince Matt is a significant footnote in the familys history.";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -339,7 +339,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "That birthday card… It was the one I kept from Brian. From Grandad. What did it say again? … … … … \r\n“Be brave son, stand up tall and proud. Be the man your Father and I can be proud of.”\r\n";
 		
-		journalentry = "Carl had a treasured Birthday Card from his surrogate grandfather, Brian";
+		journalentry = "\r\nCarl had a treasured Birthday Card from his surrogate grandfather, Brian";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -366,7 +366,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "I know Jacob suspected. But I wonder how long he was suspicious.\r\nDid he ever find out and just hide it? Ignore it? Did it matter to him? I know Matt couldn’t handle it.\r\nHe couldn’t bear to spend time with Jacob not knowing if his best friend knew he was cheating with me.\r\n";
 		
-		journalentry = "Laura had an affair with Matt, but she’s unsure if Jacob ever found out.";
+		journalentry = "\r\nLaura had an affair with Matt, but she’s unsure if Jacob ever found out.";
 		UnityEngine.Debug.Log(message);
 		
 		BroadCasttoGUI();
@@ -379,7 +379,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "I don’t know why Dad worked with Chris. Dad never seemed to have anything good to say about him.\r\nHe was always… intense. As if he always wanted to beat this guy who’s meant to be his friend.\r\nHe didn’t really care. he didn’t really care about Dad.\r\n";
 		
-		journalentry = "Carl called his Dad and Chris’s relationship as competitive.";
+		journalentry = "\r\nCarl called his Dad and Chris’s relationship as competitive.";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -440,7 +440,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "Was there something here? A light? A sound maybe?\r\n There’s something here I know.\r\nA sound.I heard a click. In my sleep I heard the click of someone flipping the electric heater on in the bathroom.\r\nBut that doesnt make sense.My parents wouldn’t turn the heater on in the bathroom in the middle of the night.\r\n";
 		
-		journalentry = "Carl remembers an unusual noise coming from the bathroom before his murderer entered the room.";
+		journalentry = "\r\nCarl remembers an unusual noise coming from the bathroom before his murderer entered the room.";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -466,7 +466,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	{
 		message = "I regret Matt. I do. I was confused.\r\nAngry at my husband, who was at a stage in his life where he seemed lost.\r\nDirectionless, depressed. I wasn’t there for him. I abandoned him.\r\nRan into the arms of his best friend and betrayed him in the deepest of ways.And he never knew.\r\nI know it.He would have said something, expressed something beyond the contempt he seemed to show Matt.\r\n";
 		
-		journalentry = "Laura is guilt ridden over the affair with Matt";
+		journalentry = "\r\nLaura is guilt ridden over the affair with Matt";
 		
 		UnityEngine.Debug.Log(message);
 		
@@ -479,7 +479,7 @@ public class EventSheet : UnityEngine.MonoBehaviour
 	/// </summary>
 	public void Clue310()
 	{
-		journalentry = "Laura is convinced they have drifted apart as a couple because of the hidden knowledge that once had an affair.sw";
+		journalentry = "\r\nLaura is convinced they have drifted apart as a couple because of the hidden knowledge that once had an affair.sw";
 		
 		message = "He had suspicions, but he never knew for sure.\r\nI wish he never had that pain.\r\nMatt, never felt that way. He wanted me to leave him.\r\nTo take Carl and leave with him. I couldn’t do it. Truly? I still loved Jacob.\r\nMatt wasn’t enough, he was just a comfort for my pain.\r\nBut not a solution.\r\nMatt didn’t take it well. He drifted from me, angry maybe, or something else.\r\nHe said I’d regret it. Something about how he said has haunted me to this day.\r\nHe was so… bitter.";
 		UnityEngine.Debug.Log(message);

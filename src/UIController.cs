@@ -71,6 +71,7 @@ public class UIController : MonoBehaviour {
             {
             	//Hiding the picture
 				camOpen = true;
+				CameraLock();
                 pic = GameObject.FindGameObjectWithTag("Picture");
                 pic.renderer.enabled = false;
                 showPicture = false;

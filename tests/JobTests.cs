@@ -154,6 +154,7 @@ public class JobTests : Game
 		Assert.Equal("", Get<GUIText>("Journal").text);
 		Press(KeyCode.P);
 		Assert.False(Get<Renderer>("Picture").enabled);
+		Assert.All(Controls(), Assert.True);
 	}
 	
 	[Fact]

@@ -47,6 +47,7 @@ public class RuleTests : Game
 	public void ChapterRequiringAnUnfinishedOneStaysInactive()
 	{
 		Load(1);
+		Get<EventController>("Chapter3").Chapters = new[]{1, 2};
 		Enter("Clue101");
 		Enter("Clue201");
 		Enter("Clue204");
@@ -54,6 +55,9 @@ public class RuleTests : Game
 		Assert.Equal(1, Get<EventController>("Chapter2").currentEvent);
 		Assert.Equal(0, Printed("(sound) Clue20"));
 		Assert.False(Get<Light>("Clue201").enabled);
+		Enter("Clue102");
+		Enter("Clue103");
+		Assert.False(Get<EventController>("Chapter3").active);
 	}
 	
 	[Fact]
