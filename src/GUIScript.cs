@@ -35,7 +35,7 @@ public class GUIScript : MonoBehaviour {
 		{
 			// The box is 125 tall starting at y 10, which fits the three buttons at y 40, 70 and
 			// 100, each 20 tall.
-			GUI.Box(new Rect(10,0+10,450,0+125),"What would you like to ask the restless?");
+			GUI.Box(new Rect(10,10,450,125),"What would you like to ask the restless?");
 			
 			if(GUI.Button(new Rect(20,40,400,20), "Ask about Brian"))
 			{
@@ -58,7 +58,7 @@ public class GUIScript : MonoBehaviour {
 		}
 		else if (GameObject.Find("Chapter2").GetComponent<EventController>().chapterFinished == true && tempChapter2 == false)
 		{
-			GUI.Box(new Rect(10,0+10,450,0+125),"What would you like to ask the restless?");
+			GUI.Box(new Rect(10,10,450,125),"What would you like to ask the restless?");
 			
 			if(GUI.Button(new Rect(20,40,400,20), "Confront about the Lamp"))
 			{
@@ -84,7 +84,7 @@ public class GUIScript : MonoBehaviour {
 		{
 			// The final choice picks the ending. "Matt" loads scene 3, and "Jacob" or "Chris" load
 			// scene 2.
-			GUI.Box(new Rect(10,0+10,450,0+125),"After much investigation the murderer was clearly....");
+			GUI.Box(new Rect(10,10,450,125),"After much investigation the murderer was clearly....");
 			
 			if(GUI.Button(new Rect(20,40,400,20), "Jacob"))
 			{
