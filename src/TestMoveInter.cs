@@ -123,9 +123,7 @@ public class TestMoveInter : MonoBehaviour {
                 book = GameObject.FindGameObjectWithTag("Book");
                 book.renderer.enabled = this.enabled;
                 
-                CharacterController characterController;
-                characterController = gameObject.GetComponent<CharacterController>();  
-                characterController.enabled = false;
+                gameObject.GetComponent<CharacterController>().enabled = false;
                 GameObject.Find("Player").GetComponent<MouseLook>().enabled = false;
                 GameObject.Find("Main Camera").GetComponent<MouseLook>().enabled = false;
                 gameObject.GetComponent<FPSInputController>().enabled = false;
@@ -138,13 +136,10 @@ public class TestMoveInter : MonoBehaviour {
                 showjournal = false;
                 book.renderer.enabled = false;
                 
-                CharacterController characterController;
-                characterController = gameObject.GetComponent<CharacterController>();  
-                characterController.enabled = true;
+                gameObject.GetComponent<CharacterController>().enabled = true;
                 // Unlike the open branch, this re-enables the MouseLook on this object rather than
                 // on "Player". The two match only when this script sits on Player.
-                MouseLook mouselook = gameObject.GetComponent<MouseLook>();  
-                mouselook.enabled = true;
+                gameObject.GetComponent<MouseLook>().enabled = true;
                 GameObject.Find("Main Camera").GetComponent<MouseLook>().enabled = true;
                 gameObject.GetComponent<FPSInputController>().enabled = true;
                 gameObject.GetComponent<CharacterMotor>().enabled = true;
@@ -155,9 +150,7 @@ public class TestMoveInter : MonoBehaviour {
         {
             if (showPicture == false)
             {
-                CharacterController characterController;
-                characterController = gameObject.GetComponent<CharacterController>();  
-                characterController.enabled = false;
+                gameObject.GetComponent<CharacterController>().enabled = false;
                 GameObject.Find("Player").GetComponent<MouseLook>().enabled = false;
                 GameObject.Find("Main Camera").GetComponent<MouseLook>().enabled = false;
                 gameObject.GetComponent<FPSInputController>().enabled = false;
@@ -172,9 +165,7 @@ public class TestMoveInter : MonoBehaviour {
             }
             else
             {
-                CharacterController characterController;
-                characterController = gameObject.GetComponent<CharacterController>();  
-                characterController.enabled = true;
+                gameObject.GetComponent<CharacterController>().enabled = true;
                 GameObject.Find("Player").GetComponent<MouseLook>().enabled = true;
                 GameObject.Find("Main Camera").GetComponent<MouseLook>().enabled = true;
                 gameObject.GetComponent<FPSInputController>().enabled = true;

@@ -85,9 +85,7 @@ public class UIController : MonoBehaviour {
 	/// </summary>
 	void CameraLock()
 	{
-		CharacterController characterController;
-		characterController = gameObject.GetComponent<CharacterController>();  
-		characterController.enabled = camOpen;
+		gameObject.GetComponent<CharacterController>().enabled = camOpen;
 		GameObject.Find("Player").GetComponent<MouseLook>().enabled = camOpen;
 		GameObject.Find("Main Camera").GetComponent<MouseLook>().enabled = camOpen;
 		gameObject.GetComponent<FPSInputController>().enabled = camOpen;
